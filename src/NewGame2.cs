@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class NewGame2 : MonoBehaviour {
+    /// <summary>
+    /// Scene name must match a scene in the build settings.
+    /// </summary>
+    public void loadscene()
+    {
+        //aqui pones el nombre de la escena que quieres cargar
+        SceneManager.LoadScene("Nivel 2");
+    }
+}

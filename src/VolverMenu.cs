@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class VolverMenu : MonoBehaviour
+{
+
+    /// <summary>
+    /// Scene name must match a scene in the build settings.
+    /// </summary>
+    public void loadscene()
+    {
+        //aqui pones el nombre de la escena que quieres cargar
+        Application.LoadLevel("Menu");
+    }
+}
