@@ -21,9 +21,8 @@ public class CompruebaArma : MonoBehaviour {
 
      
            
-      // Unity's bool test on an object: false only when Pistola is unassigned or destroyed, not
-      // when it is inactive.
-      if (Pistola)
+      // Pistol while the pistol object is active.
+      if (Pistola.activeSelf)
         {
            
             ArmaActiva.text = "Pistol";

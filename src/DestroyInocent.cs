@@ -6,7 +6,7 @@ public class DestroyInocent : MonoBehaviour
 
     public Image Imagendelobjeto;
     // Use this for initialization
-    void start()
+    void Start()
     {
         Imagendelobjeto.gameObject.SetActive(true);
     }

@@ -58,7 +58,7 @@ public class EnemyCounterToLevel3 : MonoBehaviour {
             {
                 hasperdido = true;
             }
-            if (hasperdido == true)
+            if (hasperdido == true && SalenGlobos == false)
             {
                 Debug.Log("todos están muertos"); //si el valor anterior es true entonces todos estan muertos
                 StartCoroutine(myDelay());
@@ -82,9 +82,9 @@ public class EnemyCounterToLevel3 : MonoBehaviour {
     public IEnumerator myDelay()
     {
         Debug.Log("comienza la espera");
+        SalenGlobos = true;
         yield return new WaitForSeconds(5);
         Instantiate(globos, pivotpoint.transform.position, pivotpoint.transform.rotation);
-        SalenGlobos = true;
         FindObjectOfType<GameManagerAudio>().ChildrenYay();
         Kidscheering = true;
         Debug.Log("han pasado 5 segundos");

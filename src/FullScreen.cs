@@ -10,7 +10,7 @@ public class FullScreen : MonoBehaviour {
     /// <summary>
     /// Flips the current Screen.fullScreen; PantallaCompleta is never read here.
     /// </summary>
-    private void CambiarPantallaCompleta()
+    public void CambiarPantallaCompleta()
     {
         // Screen.fullScreen es true si la resolución es pantalla completa y false si no lo es.
 

@@ -69,8 +69,8 @@ public class PlayerStats : MonoBehaviour
 
     public void Bullets()
     {
-        // Exactly 0 shows the reload prompt; a negative count does not.
-        if (bullets == 0)
+        // Zero or fewer bullets show the reload prompt.
+        if (bullets <= 0)
         {
             botonreload.SetActive(true);
             Panel.SetActive(true);
@@ -80,7 +80,7 @@ public class PlayerStats : MonoBehaviour
         PuntuacionCanvas pc = FindObjectOfType<PuntuacionCanvas>();
         // When out of ammo with a grenade object assigned, switches back to the pistol and drops
         // the grenade.
-        if (bullets == 0 && pc.Granada != null)
+        if (bullets <= 0 && pc.Granada != null)
         {            
             pc.Granada.SetActive(false);
             pc.Pistola.SetActive(true);

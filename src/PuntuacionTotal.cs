@@ -14,6 +14,7 @@ public class PuntuacionTotal : MonoBehaviour
     {
         // Overwrites any Text set in the inspector with the first Text found in the children.
         txtPuntuacion = this.GetComponentInChildren<Text>();
+        Puntuacion = PlayerPrefs.GetFloat("Puntuacion");
     }
 
     // Update is called once per frame

@@ -12,11 +12,13 @@ public class SetAudioLevels : MonoBehaviour
     {
         // The mixer reads this value as decibels.
         mainMixer.SetFloat("musicVol", musicLvl);
+        PlayerPrefs.SetFloat("musicVol", musicLvl);
     }
 
     public void SetSfxLevel(float sfxLevel)
     {
         mainMixer.SetFloat("soundFx", sfxLevel);
+        PlayerPrefs.SetFloat("soundFx", sfxLevel);
     }
 
     // Use this for initialization

@@ -93,6 +93,7 @@ public class disparoRaycast : MonoBehaviour {
                             {
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
                                 booty.CompraEscopeta();
+                                cositas.PistolaActiva = false;
                                 booty.Puntuacion -= 500;
                                 booty.IHaveZeMoney();
                                 

@@ -1,8 +1,10 @@
-// What every test starts from: the example's scene builders, nothing saved, normal time, no streak, and
-// standard output captured (standard error, the scripts' log, is dropped).
+// What every test starts from: the example's scene builders, nothing saved, normal time, no streak, axes
+// at rest, not quitting, ads that finish, and standard output captured (standard error, the scripts' log,
+// is dropped).
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -23,6 +25,9 @@ public abstract class Prueba : IDisposable
         Hitstreak.GolpesSeguidos = 0;
         Hitstreak.Tiempo = 0;
         Hitstreak.ElTiempoCorre = false;
+        Host.Axis(0, 0);
+        Host.quit = false;
+        Advertisement.result = ShowResult.Finished;
         Host.build = Escenas.Build;
     }
 
