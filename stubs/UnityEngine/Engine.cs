@@ -57,12 +57,7 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
-
-        public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
+        public static Quaternion identity { get { return new Quaternion(); } }
     }
 
     public static class Random
@@ -83,7 +78,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z
+        L
     }
 
     // Set by the host for the next frame; the axes are held until changed.

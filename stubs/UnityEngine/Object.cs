@@ -196,12 +196,6 @@ namespace UnityEngine
         {
             return (Component)MemberwiseClone();
         }
-
-        internal override void Remove()
-        {
-            base.Remove();
-            gameObject.components.Remove(this);
-        }
     }
 
     public class Behaviour : Component

@@ -16,19 +16,18 @@ namespace UnityEngine
 
         public Ray ScreenPointToRay(Vector3 pos)
         {
-            return new Ray(new Vector3(pos.x, pos.y, transform.position.z), new Vector3(0, 0, 1));
+            return new Ray(new Vector3(pos.x, pos.y, transform.position.z));
         }
     }
 
+    // From the camera's plane, along z.
     public struct Ray
     {
         public Vector3 origin;
-        public Vector3 direction;
 
-        public Ray(Vector3 origin, Vector3 direction)
+        public Ray(Vector3 origin)
         {
             this.origin = origin;
-            this.direction = direction;
         }
     }
 
