@@ -55,10 +55,10 @@ public class EjemploADS : MonoBehaviour {
 		if(Advertisement.IsReady(zone)) 
 		{
 			Advertisement.Show(zone,options);
-		}
 
-        // Pauses even when no ad was ready; only AdCallbackhandler sets timeScale back to 1.
+        // Pauses only while an ad plays; AdCallbackhandler sets timeScale back to 1.
         Time.timeScale = 0;
+		}
 
 	}
 
@@ -67,13 +67,15 @@ public class EjemploADS : MonoBehaviour {
 	{
 		switch (result)
 		{
-		// A finished ad gives 3 lives and hides the ad canvas; a skipped or failed ad returns to
-		// the main menu.
+		// A finished ad gives 3 lives, hides the ad canvas and the no-lives panel and turns the
+		// timer back on; a skipped or failed ad returns to the main menu.
 		case ShowResult.Finished:
 			Debug.Log ("Ad Entregado. Entregamos Recompensa...");
             PlayerStats vida = FindObjectOfType<PlayerStats>();
             vida.lives += 3;
                 canvasPublicitario.SetActive(false);
+            vida.PanelSpooky.SetActive(false);
+            vida.Temporizador.SetActive(true);
             Time.timeScale = 1;
                 break;
 			

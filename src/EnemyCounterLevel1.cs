@@ -42,13 +42,14 @@ public class EnemyCounterLevel1 : MonoBehaviour{
             enemiesLeft = enemiesLeft - 1;   //si pulso L, del Update de arriba resta uno al numero de enemigos
         }
 
-        // With no tagged enemies left, the score component is turned off and hasperdido is set
-        // once; the loop below then has nothing to visit.
+        // With no tagged enemies left, the score component is turned off, hasperdido is set once
+        // and the level end starts here, since the loop below then has nothing to visit.
         if (enemiesLeft == 0 && hasperdido == false)
         {
             PuntuacionCanvas score = FindObjectOfType<PuntuacionCanvas>();
             score.enabled = false;
             hasperdido = true;
+            StartCoroutine(myDelay());
 
         }
 

@@ -41,7 +41,7 @@ public class EnemyCounterToLevel2 : MonoBehaviour {
         }
 
         // With no enemies left, balloons spawn at this object's position, the score component is
-        // turned off and hasperdido is set once.
+        // turned off, hasperdido is set once and the level end starts.
         if (enemiesLeft == 0 && hasperdido == false)
         {
             PuntuacionCanvas score = FindObjectOfType<PuntuacionCanvas>();
@@ -49,6 +49,7 @@ public class EnemyCounterToLevel2 : MonoBehaviour {
             RectTransform buttons = GameObject.Find("Canvas").GetComponent<RectTransform>();
             Instantiate(globos, transform.position, transform.rotation);
             hasperdido = true;
+            StartCoroutine(myDelay());
         }
         vidasenemigossumadas = 0;
         for (int i = 0; i < enemigos.Length; i++)

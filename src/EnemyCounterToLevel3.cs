@@ -39,8 +39,8 @@ public class EnemyCounterToLevel3 : MonoBehaviour {
             enemiesLeft = enemiesLeft - 1;   //si pulso L, del Update de arriba resta uno al numero de enemigos
         }
 
-        // With no enemies left, balloons spawn at pivotpoint, the score component is turned off
-        // and hasperdido is set once.
+        // With no enemies left, balloons spawn at pivotpoint, the score component is turned off,
+        // hasperdido is set once and the level end starts.
         if (enemiesLeft == 0 && hasperdido == false)
         {
             PuntuacionCanvas score = FindObjectOfType<PuntuacionCanvas>();
@@ -48,6 +48,7 @@ public class EnemyCounterToLevel3 : MonoBehaviour {
             RectTransform buttons = GameObject.Find("Canvas").GetComponent<RectTransform>();
             Instantiate(globos , pivotpoint.transform.position, pivotpoint.transform.rotation);
             hasperdido = true;
+            StartCoroutine(myDelay());
 
         }
         vidasenemigossumadas = 0;

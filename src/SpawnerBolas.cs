@@ -13,12 +13,12 @@ using UnityEngine.Networking;
     	// Use this for initialization
     	void Start ()
         {
-            // Spawns a ball at start half of the time.
-            if(Random.value <= 0.5)
+            // On the server, spawns a ball at start half of the time.
+            if(isServer && Random.value <= 0.5)
             {
                 GameObject cube = Instantiate(Cube, transform.position + new Vector3(0, 0.5f), Quaternion.identity);
-                // NetworkServer.Spawn only works on the server, so a client that runs Start cannot
-                // spawn here.
+                // NetworkServer.Spawn only works on the server, which then spawns the ball on the
+                // clients too.
                 NetworkServer.Spawn(cube);
             }
         }

@@ -78,11 +78,9 @@ public class disparoRaycast : MonoBehaviour {
                         if (impact.transform.tag == "Boton reload")
                         {
                         }
-                        // Shop targets add their bullets before the price check, so the bullets
-                        // arrive whether or not the purchase goes through.
+                        // Shop targets add their bullets only when the purchase goes through.
                         if (impact.transform.tag == "Escopeta")
                         {
-                            vida.bullets += 3;
                             PlayerStats cositas = FindObjectOfType<PlayerStats>();
 
                             PuntuacionCanvas booty = FindObjectOfType<PuntuacionCanvas>();
@@ -91,6 +89,7 @@ public class disparoRaycast : MonoBehaviour {
                             // price, e.g. 650 leaves 150.
                             if (booty.Puntuacion >= 500)
                             {
+                                vida.bullets += 3;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
                                 booty.CompraEscopeta();
                                 cositas.PistolaActiva = false;
@@ -109,11 +108,11 @@ public class disparoRaycast : MonoBehaviour {
                         // object.
                         if (impact.transform.tag == "Ralentizacion")
                         {
-                            vida.bullets += 3;
                             PuntuacionCanvas ralentizar = FindObjectOfType<PuntuacionCanvas>();
 
                             if (ralentizar.Puntuacion >= 5000)
                             {
+                                vida.bullets += 3;
                                 PlayerStats habi = FindObjectOfType<PlayerStats>();
                                 habi.ralentizacionActiva = true;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
@@ -131,13 +130,13 @@ public class disparoRaycast : MonoBehaviour {
                         }
                         if (impact.transform.tag == "Grenade")
                         {
-                            vida.bullets += 4;
                             PuntuacionCanvas granada = FindObjectOfType<PuntuacionCanvas>();
 
                             // Costs 1000 points; switches PlayerStats from pistol to grenade and
                             // hides the Escopeta object.
                             if (granada.Puntuacion >= 1000)
                             {
+                                vida.bullets += 4;
                                 PlayerStats cositas = FindObjectOfType<PlayerStats>();
                                 cositas.PistolaActiva = false;
                                 granada.Escopeta.SetActive(false);

@@ -114,6 +114,7 @@ public class Galeria : Prueba
         puntos.Puntuacion = precio - 1;
         Dispara(articulo);
         Assert.Equal(precio - 1, puntos.Puntuacion);
+        Assert.Equal(4, Busca<PlayerStats>().bullets);
         Assert.True(GameObject.Find("SinPuntos"));
         Consola.Espera(1.1f);
         puntos.Puntuacion = precio + 50;
@@ -121,7 +122,7 @@ public class Galeria : Prueba
         Assert.Equal(50, puntos.Puntuacion);
         Assert.True(GameObject.Find("Comprado"));
         Assert.False(GameObject.Find("SinPuntos"));
-        Assert.Equal(5 + 2 * balas, Busca<PlayerStats>().bullets);
+        Assert.Equal(4 + balas, Busca<PlayerStats>().bullets);
         Assert.Equal(arma, Texto("TextoArma"));
     }
 
@@ -233,6 +234,21 @@ public class Galeria : Prueba
         Assert.Single(Regex.Matches(salida.ToString(), "scene loaded: " + siguiente));
     }
 
+    [Theory]
+    [InlineData("Main game", "Nivel 2")]
+    [InlineData("Nivel 2", "Nivel 3")]
+    [InlineData("Nivel 3", "Creditos")]
+    public void ConTodosLosEnemigosOcultosElNivelAcabaSinEsperarAQueVuelvan(string nivel, string siguiente)
+    {
+        Carga(nivel);
+        Dispara("Enemigo 1");
+        Dispara("Enemigo 2");
+        Dispara("Enemigo 3");
+        Assert.Equal("0", Texto("EnemigosRestantes"));
+        Consola.Espera(5.2f);
+        Assert.Equal(siguiente, Application.loadedLevelName);
+    }
+
     [Fact]
     public void SinVidasSaleElAnuncioYUnoVistoDaTresVidasYSigue()
     {
@@ -246,6 +262,8 @@ public class Galeria : Prueba
         Consola.Espera(3.2f);
         Assert.Equal(3, jugador.lives);
         Assert.False(jugador.CanvasPublicidad.activeSelf);
+        Assert.False(jugador.PanelSpooky.activeSelf);
+        Assert.True(jugador.Temporizador.activeSelf);
         Assert.Equal(1, Time.timeScale);
     }
 

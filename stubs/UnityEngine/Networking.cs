@@ -6,6 +6,8 @@ namespace UnityEngine.Networking
 {
     public class NetworkBehaviour : MonoBehaviour
     {
+        // This stand-in runs no clients: every script runs on the local server.
+        public bool isServer { get { return true; } }
     }
 
     // Marks a method that the server runs when the owning client calls it.
