@@ -44,7 +44,7 @@ public class disparoRaycast : MonoBehaviour {
                             FindObjectOfType<GameManagerAudio>().MasPuntos();
                             // The plate copy takes the target's position and rotation before the
                             // target is deactivated.
-                            GameObject Littleplate = Instantiate(Plato) as GameObject;
+                            GameObject Littleplate = Instantiate(Plato);
                             Littleplate.transform.position = impact.transform.position;
                             Littleplate.transform.rotation = impact.transform.rotation;
                             PuntuacionCanvas score = FindObjectOfType<PuntuacionCanvas>();
