@@ -24,9 +24,6 @@ public class DestroyRapidin : MonoBehaviour {
         PuntuacionCanvas pc = FindObjectOfType<PuntuacionCanvas>();
         pc.Puntuacion += 300;
 
-        PlayerStats ps = FindObjectOfType<PlayerStats>();
-      
-
         Invoke("Desaparece", 1);
     }
 

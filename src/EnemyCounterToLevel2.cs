@@ -27,7 +27,6 @@ public class EnemyCounterToLevel2 : MonoBehaviour {
         // Counts live enemies by tag every frame; inactive objects are not returned, so hidden
         // targets drop out of the count.
         GameObject[] enemigos = GameObject.FindGameObjectsWithTag("Enemy");
-        DestroyProyectile enemigo = FindObjectOfType<DestroyProyectile>();
 
         enemiesLeft = enemigos.Length;
         VidasRestantes.text = Mathf.RoundToInt(vidasenemigossumadas).ToString();

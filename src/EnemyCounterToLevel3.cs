@@ -26,7 +26,6 @@ public class EnemyCounterToLevel3 : MonoBehaviour {
         // Counts live enemies by tag every frame; inactive objects are not returned, so hidden
         // targets drop out of the count.
         GameObject[] enemigos = GameObject.FindGameObjectsWithTag("Enemy");
-        DestroyProyectile enemiacos = FindObjectOfType<DestroyProyectile>();
 
         enemiesLeft = enemigos.Length;
         VidasRestantes.text = Mathf.RoundToInt(vidasenemigossumadas).ToString();

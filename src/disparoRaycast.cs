@@ -81,8 +81,6 @@ public class disparoRaycast : MonoBehaviour {
                         // Shop targets add their bullets only when the purchase goes through.
                         if (impact.transform.tag == "Escopeta")
                         {
-                            PlayerStats cositas = FindObjectOfType<PlayerStats>();
-
                             PuntuacionCanvas booty = FindObjectOfType<PuntuacionCanvas>();
 
                             // Costs 500 points; the score is charged only when it covers the
@@ -92,7 +90,7 @@ public class disparoRaycast : MonoBehaviour {
                                 vida.bullets += 3;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
                                 booty.CompraEscopeta();
-                                cositas.PistolaActiva = false;
+                                vida.PistolaActiva = false;
                                 booty.Puntuacion -= 500;
                                 booty.IHaveZeMoney();
                                 
@@ -113,8 +111,7 @@ public class disparoRaycast : MonoBehaviour {
                             if (ralentizar.Puntuacion >= 5000)
                             {
                                 vida.bullets += 3;
-                                PlayerStats habi = FindObjectOfType<PlayerStats>();
-                                habi.ralentizacionActiva = true;
+                                vida.ralentizacionActiva = true;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
                                 ralentizar.CompraRalentizacion();
                                 ralentizar.Puntuacion -= 5000;
@@ -137,10 +134,9 @@ public class disparoRaycast : MonoBehaviour {
                             if (granada.Puntuacion >= 1000)
                             {
                                 vida.bullets += 4;
-                                PlayerStats cositas = FindObjectOfType<PlayerStats>();
-                                cositas.PistolaActiva = false;
+                                vida.PistolaActiva = false;
                                 granada.Escopeta.SetActive(false);
-                                cositas.GranadaActiva = true;
+                                vida.GranadaActiva = true;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
                                 granada.CompraGranada();
                                 granada.Puntuacion -= 1000;
