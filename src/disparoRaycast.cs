@@ -81,23 +81,23 @@ public class disparoRaycast : MonoBehaviour {
                         // Shop targets add their bullets only when the purchase goes through.
                         if (impact.transform.tag == "Escopeta")
                         {
-                            PuntuacionCanvas booty = FindObjectOfType<PuntuacionCanvas>();
+                            PuntuacionCanvas score = FindObjectOfType<PuntuacionCanvas>();
 
                             // Costs 500 points; the score is charged only when it covers the
                             // price, e.g. 650 leaves 150.
-                            if (booty.Puntuacion >= 500)
+                            if (score.Puntuacion >= 500)
                             {
                                 vida.bullets += 3;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
-                                booty.CompraEscopeta();
+                                score.CompraEscopeta();
                                 vida.PistolaActiva = false;
-                                booty.Puntuacion -= 500;
-                                booty.IHaveZeMoney();
+                                score.Puntuacion -= 500;
+                                score.IHaveZeMoney();
                                 
                             }
                             else
                             {
-                                booty.NotEnoughMoney();
+                                score.NotEnoughMoney();
                               
                             }
 
@@ -106,45 +106,45 @@ public class disparoRaycast : MonoBehaviour {
                         // object.
                         if (impact.transform.tag == "Ralentizacion")
                         {
-                            PuntuacionCanvas ralentizar = FindObjectOfType<PuntuacionCanvas>();
+                            PuntuacionCanvas score = FindObjectOfType<PuntuacionCanvas>();
 
-                            if (ralentizar.Puntuacion >= 5000)
+                            if (score.Puntuacion >= 5000)
                             {
                                 vida.bullets += 3;
                                 vida.ralentizacionActiva = true;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
-                                ralentizar.CompraRalentizacion();
-                                ralentizar.Puntuacion -= 5000;
-                                ralentizar.Ralentizacion.SetActive(true);
-                                ralentizar.IHaveZeMoney();
+                                score.CompraRalentizacion();
+                                score.Puntuacion -= 5000;
+                                score.Ralentizacion.SetActive(true);
+                                score.IHaveZeMoney();
                             }
                             else
                             {
-                                ralentizar.NotEnoughMoney();
+                                score.NotEnoughMoney();
                             }
 
 
                         }
                         if (impact.transform.tag == "Grenade")
                         {
-                            PuntuacionCanvas granada = FindObjectOfType<PuntuacionCanvas>();
+                            PuntuacionCanvas score = FindObjectOfType<PuntuacionCanvas>();
 
                             // Costs 1000 points; switches PlayerStats from pistol to grenade and
                             // hides the Escopeta object.
-                            if (granada.Puntuacion >= 1000)
+                            if (score.Puntuacion >= 1000)
                             {
                                 vida.bullets += 4;
                                 vida.PistolaActiva = false;
-                                granada.Escopeta.SetActive(false);
+                                score.Escopeta.SetActive(false);
                                 vida.GranadaActiva = true;
                                 FindObjectOfType<GameManagerAudio>().ComprarCosas();
-                                granada.CompraGranada();
-                                granada.Puntuacion -= 1000;
-                                granada.IHaveZeMoney();
+                                score.CompraGranada();
+                                score.Puntuacion -= 1000;
+                                score.IHaveZeMoney();
                             }
                             else
                             {
-                                granada.NotEnoughMoney();
+                                score.NotEnoughMoney();
                             }
                             
 
